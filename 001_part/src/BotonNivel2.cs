@@ -1,0 +1,85 @@
+using Boo.Lang.Runtime;
+using System;
+using System.Collections;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.Advertisements;
+using UnityScript.Lang;
+
+/// <summary>
+/// Number button for level 2; its colour tracks whether level 1 is complete.
+/// </summary>
+[Serializable]
+public class BotonNivel2 : MonoBehaviour
+{
+	private TextMesh hijo;
+
+	public BotonNivel2()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// The child must be named exactly "2" and carry a TextMesh, or this lookup throws.
+		this.hijo = (TextMesh)this.transform.Find("2").GetComponent(typeof(TextMesh));
+	}
+
+	public virtual void Selected()
+	{
+		MenuScript.level_select = 2;
+		((BroadcastGUI3D)Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+	}
+
+	public virtual void CambioEstadoBoton()
+	{
+		// Any submenu other than 1 hides the button and keeps it from receiving raycast clicks.
+		if (MenuScript.submenu == 1)
+		{
+			this.GetComponent<Renderer>().enabled = true;
+			this.gameObject.layer = 11;
+			if (Opciones_Juego.nivel1_completo == 0)
+			{
+				this.hijo.color = Color.grey;
+				// Unlike later buttons, there is no earlier level to check, so a ready rewarded
+				// video alone turns it green.
+				if (Advertisement.IsReady("rewardedVideo"))
+				{
+					this.hijo.color = Color.green;
+				}
+			}
+			else
+			{
+				// Any non-zero completion value counts as unlocked.
+				this.hijo.color = Color.white;
+			}
+			IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(this.transform);
+			while (enumerator.MoveNext())
+			{
+				Transform transform = (Transform)(enumerator.Current);
+				transform.gameObject.layer = LayerMask.NameToLayer("GUI3D");
+				UnityRuntimeServices.Update(enumerator, transform);
+				transform.gameObject.GetComponent<Renderer>().enabled = true;
+				UnityRuntimeServices.Update(enumerator, transform);
+			}
+		}
+		else
+		{
+			this.GetComponent<Renderer>().enabled = false;
+			// Layer 2 is Unity's built-in Ignore Raycast layer, so taps pass through while hidden.
+			this.gameObject.layer = 2;
+			IEnumerator enumerator2 = UnityRuntimeServices.GetEnumerator(this.transform);
+			while (enumerator2.MoveNext())
+			{
+				Transform transform2 = (Transform)(enumerator2.Current);
+				transform2.gameObject.layer = LayerMask.NameToLayer("Ignore Raycast");
+				UnityRuntimeServices.Update(enumerator2, transform2);
+				transform2.gameObject.GetComponent<Renderer>().enabled = false;
+				UnityRuntimeServices.Update(enumerator2, transform2);
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

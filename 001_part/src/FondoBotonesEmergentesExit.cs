@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class FondoBotonesEmergentesExit : MonoBehaviour 
+{
+public virtual void CambioEstadoBoton()
+	{bool verdadero = true;
+	// Follows MenuScript.deseaSalir, so the exit panel shows only while an exit has been asked
+	// for.
+	if(MenuScript.deseaSalir == verdadero)
+		{GetComponent<Renderer>().enabled=true;
+			gameObject.layer=11;}
+		else
+		{GetComponent<Renderer>().enabled=false;
+			gameObject.layer=2;}
+	}
+}
