@@ -244,9 +244,10 @@ namespace UnityEngine
 			EndOfFrame();
 		}
 
+		/// <summary>The newest objects first, as Unity's player calls them: a scene's own objects run before the ones kept from the scene before.</summary>
 		private static List<MonoBehaviour> Behaviours()
 		{
-			return LiveObjects().SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList();
+			return LiveObjects().Reverse().SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList();
 		}
 
 		private static void CallAll(string methodName)
