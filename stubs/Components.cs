@@ -32,8 +32,6 @@ namespace UnityEngine
 
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 
-		public int childCount { get { return children.Count; } }
-
 		public Vector3 position
 		{
 			get { return parentTransform == null ? localPosition : parentTransform.position + parentTransform.rotation * localPosition; }
@@ -97,7 +95,7 @@ namespace UnityEngine
 
 		public Material material { get { return mats[0]; } set { mats[0] = value; } }
 
-		public Material[] materials { get { return mats; } set { mats = value; } }
+		public Material[] materials { get { return mats; } }
 
 		internal override Component CloneFor(GameObject target)
 		{

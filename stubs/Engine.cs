@@ -33,8 +33,6 @@ namespace UnityEngine
 		{
 			return EngineHost.Clone((GameObject)original, position, rotation);
 		}
-
-		public override string ToString() { return name; }
 	}
 
 	public class GameObject : Object
@@ -61,8 +59,6 @@ namespace UnityEngine
 
 		public Transform transform { get { return (Transform)components[0]; } }
 
-		public GameObject gameObject { get { return this; } }
-
 		public static GameObject Find(string name)
 		{
 			return EngineHost.LiveObjects().FirstOrDefault(go => go.name == name);
@@ -86,10 +82,12 @@ namespace UnityEngine
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
 
 		/// <summary>Calls the named method on every MonoBehaviour here; one that returns IEnumerator runs as a coroutine.</summary>
-		public void SendMessage(string methodName)
+		public void SendMessage(string methodName) { SendMessage(methodName, null); }
+
+		internal void SendMessage(string methodName, object argument)
 		{
 			foreach (MonoBehaviour b in components.OfType<MonoBehaviour>().ToList())
-				EngineHost.Call(b, methodName, null);
+				EngineHost.Call(b, methodName, argument);
 		}
 
 		public void BroadcastMessage(string methodName)

@@ -70,8 +70,6 @@ namespace UnityEngine
 	public class Collision
 	{
 		public Vector3 relativeVelocity;
-
-		public Collider collider;
 	}
 
 	public struct RaycastHit
@@ -128,33 +126,28 @@ namespace UnityEngine
 			{
 				if (own.isTrigger || other.isTrigger)
 				{
-					Send(own.gameObject, "OnTriggerEnter", other);
-					Send(other.gameObject, "OnTriggerEnter", own);
+					own.gameObject.SendMessage("OnTriggerEnter", other);
+					other.gameObject.SendMessage("OnTriggerEnter", own);
 				}
 				else
 				{
 					Rigidbody otherBody = other.GetComponent<Rigidbody>();
 					Vector3 relative = own.GetComponent<Rigidbody>().velocity - (otherBody == null ? Vector3.zero : otherBody.velocity);
-					Send(own.gameObject, "OnCollisionEnter", new Collision { relativeVelocity = relative, collider = other });
-					Send(other.gameObject, "OnCollisionEnter", new Collision { relativeVelocity = relative, collider = own });
+					Collision collision = new Collision { relativeVelocity = relative };
+					own.gameObject.SendMessage("OnCollisionEnter", collision);
+					other.gameObject.SendMessage("OnCollisionEnter", collision);
 				}
 			}
 			foreach ((Collider own, Collider other) in touching.Where(p => !now.Contains(p) && p.Item1.isTrigger | p.Item2.isTrigger).ToList())
 			{
 				if (EngineHost.Alive(own) && EngineHost.Alive(other))
 				{
-					Send(own.gameObject, "OnTriggerExit", other);
-					Send(other.gameObject, "OnTriggerExit", own);
+					own.gameObject.SendMessage("OnTriggerExit", other);
+					other.gameObject.SendMessage("OnTriggerExit", own);
 				}
 			}
 			touching.Clear();
 			touching.UnionWith(now);
-		}
-
-		private static void Send(GameObject target, string message, object argument)
-		{
-			foreach (MonoBehaviour b in target.components.OfType<MonoBehaviour>().ToList())
-				EngineHost.Call(b, message, argument);
 		}
 	}
 }

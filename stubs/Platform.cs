@@ -44,7 +44,7 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 	}
 
-	public enum RuntimePlatform { WindowsPlayer = 2, Android = 11 }
+	public enum RuntimePlatform { Android = 11 }
 
 	public static class Application
 	{
