@@ -8,11 +8,12 @@ public class TrabajosTests
 	[Fact]
 	public void Inicio_CargaProgresoYRecordsYMuestraElMenuPrincipal()
 	{
-		Partida p = new Partida("show\ntap BotonPlay\nshow\n", "Nivel1\t1\nrecordNivel1\t12.5\n");
+		Partida primera = new Partida(Partida.JugarNivel1 + Partida.IrALaMeta + "show\n");
+		Partida p = new Partida("show\ntap BotonPlay\nshow\n", primera.Prefs);
 		Assert.StartsWith("scene _Menu | submenu 0", p.Pantallas[0]);
 		Assert.NotNull(p.Objeto(0, "BotonPlay"));
 		Assert.Null(p.Objeto(0, "BotonNivel1"));
-		Assert.Equal("Record: 12.5", p.Texto(1, "TiempoRecordSobreMiniatura"));
+		Assert.Equal("Record: " + primera.Texto(0, "Tiempo").Substring(6), p.Texto(1, "TiempoRecordSobreMiniatura"));
 		Assert.EndsWith(Partida.Blanco, p.Objeto(1, "2"));
 	}
 
