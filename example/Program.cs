@@ -96,7 +96,7 @@ public static class Program
 				text == null ? r.material.color : text.color,
 				r.material.mainTexture == null ? "" : " texture " + r.material.mainTexture.name);
 		}
-		var effects = EngineHost.Objects.SelectMany(go => go.GetComponent<ParticleSystem>() is ParticleSystem ps && ps.isPlaying ? new[] { go.name } : new string[0])
+		var effects = EngineHost.Objects.Where(go => go.GetComponent<ParticleSystem>() is ParticleSystem ps && ps.isPlaying).Select(go => go.name)
 			.Concat(EngineHost.Objects.Where(go => go.GetComponent<Animator>() is Animator a && a.GetBool("newRecord")).Select(go => go.name + " newRecord"));
 		Console.WriteLine("  effects: " + string.Join(", ", effects));
 		var sounds = EngineHost.Objects.Select(go => go.GetComponent<AudioSource>()).Where(a => a != null && a.isPlaying)
