@@ -200,6 +200,9 @@ namespace UnityEngine
 
 		internal static IEnumerable<GameObject> LiveObjects() { return objects.Where(go => !go.markedForDestroy); }
 
+		/// <summary>The components of type T on the objects not marked for destruction.</summary>
+		internal static List<T> Live<T>() { return LiveObjects().SelectMany(go => go.components.OfType<T>()).ToList(); }
+
 		internal static void Register(GameObject go) { objects.Add(go); }
 
 		internal static void Added(Component c)
@@ -327,8 +330,7 @@ namespace UnityEngine
 
 		private static void Render()
 		{
-			List<Camera> cameras = LiveObjects().SelectMany(go => go.components.OfType<Camera>())
-				.Where(cam => cam.enabled).OrderBy(cam => cam.depth).ToList();
+			List<Camera> cameras = Live<Camera>().Where(cam => cam.enabled).OrderBy(cam => cam.depth).ToList();
 			foreach (Camera cam in cameras)
 			{
 				Camera.current = cam;

@@ -86,16 +86,11 @@ namespace UnityEngine
 		private const int IgnoreRaycastLayer = 2;
 		private static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
-		private static List<Collider> Colliders()
-		{
-			return EngineHost.LiveObjects().SelectMany(go => go.components.OfType<Collider>()).ToList();
-		}
-
 		/// <summary>The nearest collider on the ray, leaving out layer 2 (Ignore Raycast).</summary>
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
 		{
 			hitInfo = new RaycastHit { distance = float.MaxValue };
-			foreach (Collider c in Colliders())
+			foreach (Collider c in EngineHost.Live<Collider>())
 			{
 				if (c.gameObject.layer != IgnoreRaycastLayer && c.bounds.IntersectRay(ray, out float d) && d < hitInfo.distance)
 					hitInfo = new RaycastHit { collider = c, distance = d };
@@ -106,10 +101,10 @@ namespace UnityEngine
 		/// <summary>Moves the bodies, then tells both sides of each overlap that begins or ends.</summary>
 		internal static void Step(float dt)
 		{
-			List<Rigidbody> bodies = EngineHost.LiveObjects().SelectMany(go => go.components.OfType<Rigidbody>()).ToList();
+			List<Rigidbody> bodies = EngineHost.Live<Rigidbody>();
 			foreach (Rigidbody body in bodies)
 				body.Step(dt);
-			List<Collider> colliders = Colliders();
+			List<Collider> colliders = EngineHost.Live<Collider>();
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
 			foreach (Rigidbody body in bodies)
 			{
