@@ -173,7 +173,7 @@ namespace UnityEngine
 
 		public static Camera main
 		{
-			get { return (Camera)Object.FindObjectsOfType(typeof(Camera)).FirstOrDefault(c => ((Camera)c).enabled && ((Camera)c).gameObject.tag == "MainCamera"); }
+			get { return EngineHost.Live<Camera>().FirstOrDefault(c => c.enabled && c.gameObject.tag == "MainCamera"); }
 		}
 
 		public float fieldOfView = 60;

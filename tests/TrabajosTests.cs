@@ -201,7 +201,7 @@ public class TrabajosTests
 
 	private static string Vector(params float[] v)
 	{
-		return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", v[0], v[1], v[2]);
+		return new UnityEngine.Vector3(v[0], v[1], v[2]).ToString();
 	}
 
 	[Fact]
