@@ -169,7 +169,8 @@ namespace UnityEngine
 	{
 		private Matrix4x4? projection;
 
-		public static Camera current;
+		/// <summary>The camera being rendered, set only while its rendering callbacks run; null at any other time, as Unity documents.</summary>
+		public static Camera current { get; internal set; }
 
 		public static Camera main
 		{

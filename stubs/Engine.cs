@@ -336,6 +336,7 @@ namespace UnityEngine
 				Camera.current = cam;
 				cam.gameObject.SendMessage("OnPreCull");
 			}
+			Camera.current = null;
 		}
 
 		internal static void MarkForDestroy(Object obj)
