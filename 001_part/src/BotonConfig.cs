@@ -18,7 +18,7 @@ public class BotonConfig : MonoBehaviour
         if(MenuScript.deseaSalir==false)
         { 
             MenuScript.submenu = 1;
-            Camera.current.GetComponent<BroadcastGUI3D>().Broadcast(true);
+            GameObject.Find("CameraGUI3D").GetComponent<BroadcastGUI3D>().Broadcast(true);
         }
     }
     

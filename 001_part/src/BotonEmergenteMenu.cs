@@ -113,10 +113,9 @@ public class BotonEmergenteMenu : MonoBehaviour
 
 
 
-            // The lines after LoadLevel still run in this frame, while this scene's camera is
-            // still current.
+            // The lines after LoadLevel still run in this frame, before the menu scene loads.
             MenuScript.submenu = 1;
-            Camera.current.GetComponent<BroadcastGUI3D>().Broadcast(true);
+            GameObject.Find("CameraGUI3D").GetComponent<BroadcastGUI3D>().Broadcast(true);
 
         }
     }

@@ -17,7 +17,7 @@ public class BotonEveryplayWatchReplays : MonoBehaviour
     public void Selected () {
        if(MenuScript.deseaSalir==false)
             {
-                Camera.current.GetComponent<BroadcastGUI3D>().Broadcast(true);
+                GameObject.Find("CameraGUI3D").GetComponent<BroadcastGUI3D>().Broadcast(true);
             }
     }
     

@@ -17,7 +17,7 @@ public class BotonExit : MonoBehaviour
     /// </summary>
     public void Selected () {
         MenuScript.deseaSalir = true;
-        Camera.current.GetComponent<BroadcastGUI3D>().Broadcast(true);
+        GameObject.Find("CameraGUI3D").GetComponent<BroadcastGUI3D>().Broadcast(true);
     }
 
     public void CambioEstadoBoton () {

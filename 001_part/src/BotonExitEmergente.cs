@@ -18,7 +18,7 @@ public class BotonExitEmergente : MonoBehaviour
     public void Selected () {
         StartCoroutine(PararGrabacionAntesDeSalir());
         
-        Camera.current.GetComponent<BroadcastGUI3D>().Broadcast(true);
+        GameObject.Find("CameraGUI3D").GetComponent<BroadcastGUI3D>().Broadcast(true);
     }
     
     /// <summary>

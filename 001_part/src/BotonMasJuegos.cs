@@ -21,7 +21,7 @@ public class BotonMasJuegos : MonoBehaviour
         {
             Application.OpenURL("market://search?q=pub: studio.example");
         }
-        Camera.current.GetComponent<BroadcastGUI3D>().Broadcast(true);
+        GameObject.Find("CameraGUI3D").GetComponent<BroadcastGUI3D>().Broadcast(true);
     }
     
     /// <summary>

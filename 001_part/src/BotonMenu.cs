@@ -19,7 +19,7 @@ public class BotonMenu : MonoBehaviour
     /// </summary>
     public void Selected () {
             MenuScript.submenu = 0;
-            Camera.current.GetComponent<BroadcastGUI3D>().Broadcast(true);
+            GameObject.Find("CameraGUI3D").GetComponent<BroadcastGUI3D>().Broadcast(true);
     }
     
     public void CambioEstadoBoton () {

@@ -20,7 +20,7 @@ public class BotonNivel1 : MonoBehaviour
     
     public void Selected () {
         MenuScript.level_select = 1;
-        Camera.current.GetComponent<BroadcastGUI3D>().Broadcast(true);    
+        GameObject.Find("CameraGUI3D").GetComponent<BroadcastGUI3D>().Broadcast(true);    
     }
 
 

@@ -27,7 +27,7 @@ public class BotonNivel12 : MonoBehaviour
 	public virtual void Selected()
 	{
 		MenuScript.level_select = 12;
-		((BroadcastGUI3D)Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D)GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 	}
 
 	public virtual void CambioEstadoBoton()

@@ -27,7 +27,7 @@ public class BotonNivel14 : MonoBehaviour
 	public virtual void Selected()
 	{
 		MenuScript.level_select = 14;
-		((BroadcastGUI3D)Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D)GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 	}
 
 	public virtual void CambioEstadoBoton()

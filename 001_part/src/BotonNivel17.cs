@@ -31,7 +31,7 @@ public class BotonNivel17 : MonoBehaviour
 		if (!MenuScript.deseaSalir)
 		{
 			MenuScript.level_select = 17;
-			((BroadcastGUI3D)Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+			((BroadcastGUI3D)GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 		}
 	}
 

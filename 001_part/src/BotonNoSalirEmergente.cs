@@ -14,7 +14,7 @@ public class BotonNoSalirEmergente : MonoBehaviour
 		
 		MenuScript.deseaSalir = false;
 		
-		((BroadcastGUI3D) Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D) GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 
 		
 	}

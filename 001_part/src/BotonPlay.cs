@@ -16,7 +16,7 @@ public class BotonPlay : MonoBehaviour
 		{
 			
 			MenuScript.submenu = 1;
-			((BroadcastGUI3D) Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+			((BroadcastGUI3D) GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 			
 		}
 		

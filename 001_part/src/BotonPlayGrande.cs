@@ -47,7 +47,7 @@ public class BotonPlayGrande : MonoBehaviour
 		// menu buttons hide themselves in the meantime.
 		MenuScript.submenu = 4;
 
-		((BroadcastGUI3D) Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D) GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 		
 		}
 	}

@@ -17,7 +17,7 @@ public class BotonPoliticaDePrivacidad : MonoBehaviour
 		
 		Application.OpenURL("http://legal.example/privacy_policy.pdf");
 
-		((BroadcastGUI3D) Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D) GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 		
 		}
 	}

@@ -67,7 +67,7 @@ public class BotonRetry : MonoBehaviour{
 			if (Application.loadedLevelName == "_Escena16") Application.LoadLevel("_Escena16");	
 			if (Application.loadedLevelName == "_Escena17") Application.LoadLevel("_Escena17");	
 			if (Application.loadedLevelName == "_Escena18") Application.LoadLevel("_Escena18");	
-			((BroadcastGUI3D)Camera.current.GetComponent( typeof(BroadcastGUI3D) )).Broadcast(true);
+			((BroadcastGUI3D)GameObject.Find("CameraGUI3D").GetComponent( typeof(BroadcastGUI3D) )).Broadcast(true);
 		}
 		
 	}

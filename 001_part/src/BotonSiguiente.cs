@@ -84,7 +84,7 @@ public class BotonSiguiente : MonoBehaviour{
 				Opciones_Juego.estado_juego = "Inicio";
 				MenuScript.submenu = 1;
 			}
-			((BroadcastGUI3D)Camera.current.GetComponent( typeof(BroadcastGUI3D) )).Broadcast(true);
+			((BroadcastGUI3D)GameObject.Find("CameraGUI3D").GetComponent( typeof(BroadcastGUI3D) )).Broadcast(true);
 		}
 		
 	}

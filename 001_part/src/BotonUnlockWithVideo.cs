@@ -101,7 +101,7 @@ public class BotonUnlockWithVideo : MonoBehaviour{
 				Opciones_Juego.nivel17_completo = 1;
 				PlayerPrefs.SetInt("Nivel17", 1);
 			}
-        		((BroadcastGUI3D)Camera.current.GetComponent( typeof(BroadcastGUI3D) )).Broadcast(false);
+        		((BroadcastGUI3D)GameObject.Find("CameraGUI3D").GetComponent( typeof(BroadcastGUI3D) )).Broadcast(false);
 		}
         			// This reset runs every frame, whether or not a reward was handled.
         			UsarAnuncios.anuncioRecompensaVisto = false;
@@ -117,7 +117,7 @@ public class BotonUnlockWithVideo : MonoBehaviour{
 		if (MenuScript.deseaSalir == false)
 		{
 			dispararAnuncioReward.VerAnuncioReward();
-        		((BroadcastGUI3D)Camera.current.GetComponent( typeof(BroadcastGUI3D) )).Broadcast(true);
+        		((BroadcastGUI3D)GameObject.Find("CameraGUI3D").GetComponent( typeof(BroadcastGUI3D) )).Broadcast(true);
 		}
 		
 	}

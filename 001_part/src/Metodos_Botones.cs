@@ -28,15 +28,15 @@ public class BotonNivel3 : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Camera.current is only set during camera rendering callbacks. It can be null when this is
-	/// called from elsewhere, and the cast then fails before Broadcast is reached.
+	/// The GUI camera is found by name: Camera.current is only set during camera rendering
+	/// callbacks, and this runs from a touch in Update.
 	/// </summary>
 	public virtual void  Selected()
 	{
 		// The level number must be stored before broadcasting, because receivers of the broadcast
 		// read MenuScript.level_select.
 		MenuScript.level_select = 3;
-		((BroadcastGUI3D) UnityEngine.Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 	}
 	
 	/// <summary>
@@ -121,7 +121,7 @@ public class BotonNivel4 : MonoBehaviour
 	public virtual void  Selected()
 	{
 		MenuScript.level_select = 4;
-		((BroadcastGUI3D) UnityEngine.Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 	}
 	
 	public virtual void  CambioEstadoBoton()
@@ -184,7 +184,7 @@ public class BotonNivel5 : MonoBehaviour
 	public virtual void  Selected()
 	{
 		MenuScript.level_select = 5;
-		((BroadcastGUI3D) UnityEngine.Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 	}
 	
 	public virtual void  CambioEstadoBoton()
@@ -246,7 +246,7 @@ public class BotonNivel6 : MonoBehaviour
 	public virtual void  Selected()
 	{
 		MenuScript.level_select = 6;
-		((BroadcastGUI3D) UnityEngine.Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 	}
 	
 	public virtual void  CambioEstadoBoton()
@@ -308,7 +308,7 @@ public class BotonNivel7 : MonoBehaviour
 	public virtual void  Selected()
 	{
 		MenuScript.level_select = 7;
-		((BroadcastGUI3D) UnityEngine.Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 	}
 	
 	public virtual void  CambioEstadoBoton()
@@ -370,7 +370,7 @@ public class BotonNivel8 : MonoBehaviour
 	public virtual void  Selected()
 	{
 		MenuScript.level_select = 8;
-		((BroadcastGUI3D) UnityEngine.Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 	}
 	
 	public virtual void  CambioEstadoBoton()
@@ -432,7 +432,7 @@ public class BotonNivel9 : MonoBehaviour
 	public virtual void  Selected()
 	{
 		MenuScript.level_select = 9;
-		((BroadcastGUI3D) UnityEngine.Camera.current.GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
 	}
 	
 	public virtual void  CambioEstadoBoton()

@@ -11,7 +11,7 @@ public class DetectarTouchGUI : MonoBehaviour {
 			switch (toque.phase) {
 			case TouchPhase.Began:
 				// Se ha producido un toque on un objetos de tipo colider, detectamos
-				Ray haz = Camera.current.ScreenPointToRay (toque.position);
+				Ray haz = GetComponent<Camera>().ScreenPointToRay (toque.position);
 				RaycastHit objBoton;
 				if (Physics.Raycast(haz, out objBoton)) {
 					objBoton.transform.SendMessage ("Selected");
