@@ -19,8 +19,10 @@ public class BotonNivel1 : MonoBehaviour
     }
     
     public void Selected () {
-        MenuScript.level_select = 1;
-        GameObject.Find("CameraGUI3D").GetComponent<BroadcastGUI3D>().Broadcast(true);    
+        if(MenuScript.deseaSalir == false){
+            MenuScript.level_select = 1;
+            GameObject.Find("CameraGUI3D").GetComponent<BroadcastGUI3D>().Broadcast(true);    
+        }
     }
 
 

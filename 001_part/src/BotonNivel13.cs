@@ -26,8 +26,11 @@ public class BotonNivel13 : MonoBehaviour
 
 	public virtual void Selected()
 	{
-		MenuScript.level_select = 13;
-		((BroadcastGUI3D)GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		if (!MenuScript.deseaSalir)
+		{
+			MenuScript.level_select = 13;
+			((BroadcastGUI3D)GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		}
 	}
 
 	public virtual void CambioEstadoBoton()

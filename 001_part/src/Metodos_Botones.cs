@@ -35,8 +35,11 @@ public class BotonNivel3 : MonoBehaviour
 	{
 		// The level number must be stored before broadcasting, because receivers of the broadcast
 		// read MenuScript.level_select.
-		MenuScript.level_select = 3;
-		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		if (!MenuScript.deseaSalir)
+		{
+			MenuScript.level_select = 3;
+			((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		}
 	}
 	
 	/// <summary>
@@ -120,8 +123,11 @@ public class BotonNivel4 : MonoBehaviour
 	
 	public virtual void  Selected()
 	{
-		MenuScript.level_select = 4;
-		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		if (!MenuScript.deseaSalir)
+		{
+			MenuScript.level_select = 4;
+			((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		}
 	}
 	
 	public virtual void  CambioEstadoBoton()
@@ -183,8 +189,11 @@ public class BotonNivel5 : MonoBehaviour
 	
 	public virtual void  Selected()
 	{
-		MenuScript.level_select = 5;
-		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		if (!MenuScript.deseaSalir)
+		{
+			MenuScript.level_select = 5;
+			((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		}
 	}
 	
 	public virtual void  CambioEstadoBoton()
@@ -245,8 +254,11 @@ public class BotonNivel6 : MonoBehaviour
 	
 	public virtual void  Selected()
 	{
-		MenuScript.level_select = 6;
-		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		if (!MenuScript.deseaSalir)
+		{
+			MenuScript.level_select = 6;
+			((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		}
 	}
 	
 	public virtual void  CambioEstadoBoton()
@@ -307,8 +319,11 @@ public class BotonNivel7 : MonoBehaviour
 	
 	public virtual void  Selected()
 	{
-		MenuScript.level_select = 7;
-		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		if (!MenuScript.deseaSalir)
+		{
+			MenuScript.level_select = 7;
+			((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		}
 	}
 	
 	public virtual void  CambioEstadoBoton()
@@ -369,8 +384,11 @@ public class BotonNivel8 : MonoBehaviour
 	
 	public virtual void  Selected()
 	{
-		MenuScript.level_select = 8;
-		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		if (!MenuScript.deseaSalir)
+		{
+			MenuScript.level_select = 8;
+			((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		}
 	}
 	
 	public virtual void  CambioEstadoBoton()
@@ -431,8 +449,11 @@ public class BotonNivel9 : MonoBehaviour
 	
 	public virtual void  Selected()
 	{
-		MenuScript.level_select = 9;
-		((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		if (!MenuScript.deseaSalir)
+		{
+			MenuScript.level_select = 9;
+			((BroadcastGUI3D) UnityEngine.GameObject.Find("CameraGUI3D").GetComponent(typeof(BroadcastGUI3D))).Broadcast(true);
+		}
 	}
 	
 	public virtual void  CambioEstadoBoton()
