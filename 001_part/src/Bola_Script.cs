@@ -105,7 +105,6 @@ public class Bola_Script : MonoBehaviour
     }
     
     public void FixedUpdate () {
-        bool aj = true;
         // Below y = -280 an upward push of 110 is added, which slows the fall.
         if(transform.position.y<-280)
                 GetComponent<Rigidbody>().AddForce(Vector3.up*110);
@@ -117,7 +116,7 @@ public class Bola_Script : MonoBehaviour
                 
                         // Lying face up reverses both axes, so the tilt moves the ball the same
                         // way as in the other poses.
-                        if(orientacionFaceUp==aj)
+                        if(orientacionFaceUp)
                         {
                             // The stored calibration is minus the starting reading, so adding it
                             // gives the change from the start; a start of 0.3 and a now of 0.5

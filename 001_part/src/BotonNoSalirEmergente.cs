@@ -24,9 +24,7 @@ public class BotonNoSalirEmergente : MonoBehaviour
 	/// </summary>
 	public virtual void  CambioEstadoBoton (){
 		
-		var _salirEmergente = MenuScript.deseaSalir;
-		
-		if ((_salirEmergente == true))
+		if ((MenuScript.deseaSalir == true))
 		{
 		
 		 GetComponent<Renderer>().enabled = true;

@@ -91,15 +91,15 @@ public class BotonRetry : MonoBehaviour{
 			{
 				// After a loss the button moves to x = 1.17; after a win it moves to x = 0.25,
 				// next to the Next button.
-				Vector3 tempVector0 = transform.localPosition;
-				tempVector0.x = 1.17f;
-				transform.localPosition = tempVector0;
+				Vector3 posicion = transform.localPosition;
+				posicion.x = 1.17f;
+				transform.localPosition = posicion;
 			}
 			if (Opciones_Juego.estado_juego == "Fin")
 			{
-				Vector3 tempVector1 = transform.localPosition;
-				tempVector1.x = 0.25f;
-				transform.localPosition = tempVector1;
+				Vector3 posicion = transform.localPosition;
+				posicion.x = 0.25f;
+				transform.localPosition = posicion;
 			}
 			
 		}

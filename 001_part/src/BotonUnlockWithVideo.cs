@@ -24,8 +24,7 @@ public class BotonUnlockWithVideo : MonoBehaviour{
 	/// </summary>
 	public virtual void Update ()
 	{
-		  var recompensado = true;
-		if (UsarAnuncios.anuncioRecompensaVisto == recompensado)
+		if (UsarAnuncios.anuncioRecompensaVisto == true)
 		{
 			GetComponent<AudioSource>().Play();	
 			particulasLevelUnlock.Play();

@@ -11,9 +11,9 @@ public class CodigoEstela : MonoBehaviour{
 	public virtual void  Create (){
 		// Random.Range(int, int) excludes its upper bound, so the yaw is 0 to 359 degrees.
 		int x = Random.Range(0,360);
-		Vector3 tempVector0 = transform.eulerAngles;
-		tempVector0.y = x;
-		transform.eulerAngles = tempVector0;
+		Vector3 angulos = transform.eulerAngles;
+		angulos.y = x;
+		transform.eulerAngles = angulos;
 	}
 	
     	public virtual void Update ()
@@ -23,10 +23,9 @@ public class CodigoEstela : MonoBehaviour{
 		// Alpha falls by 3 per second, so starting from 1 it reaches 0 in about 0.33 seconds. The
 		// last step can take it slightly below 0.
 		if (alpha > 0) alpha-= 3*Time.deltaTime;
-		float temp0 = alpha;
-		Color tempVector = GetComponent<Renderer>().material.color;
-		tempVector.a = temp0;
-		GetComponent<Renderer>().material.color = tempVector;
+		Color color = GetComponent<Renderer>().material.color;
+		color.a = alpha;
+		GetComponent<Renderer>().material.color = color;
        		// Called every frame, but the first scheduled destroy wins, so the object goes about
        		// one second after its first Update.
        		Object.Destroy(gameObject,1);
@@ -34,8 +33,8 @@ public class CodigoEstela : MonoBehaviour{
    	 	
    	 public virtual void  Main (){
 		int x = Random.Range(0,360);
-		Vector3 tempVector1 = transform.eulerAngles;
-		tempVector1.y = x;
-		transform.eulerAngles = tempVector1;
+		Vector3 angulos = transform.eulerAngles;
+		angulos.y = x;
+		transform.eulerAngles = angulos;
 	}
 }

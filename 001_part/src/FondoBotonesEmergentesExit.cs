@@ -4,10 +4,10 @@ using UnityEngine;
 public class FondoBotonesEmergentesExit : MonoBehaviour 
 {
 public virtual void CambioEstadoBoton()
-	{bool verdadero = true;
+	{
 	// Follows MenuScript.deseaSalir, so the exit panel shows only while an exit has been asked
 	// for.
-	if(MenuScript.deseaSalir == verdadero)
+	if(MenuScript.deseaSalir == true)
 		{GetComponent<Renderer>().enabled=true;
 			gameObject.layer=11;}
 		else

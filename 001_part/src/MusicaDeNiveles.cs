@@ -28,13 +28,12 @@ public virtual void Awake()
 
 public virtual void Update()
 {
-	bool verdadero = true;
 	// Music is silent in the "_Menu" scene and starts when any other scene loads. AudioBegin makes
 	// sure Play or Stop runs only once per change.
 	if( Application.loadedLevelName == "_Menu" )
 	{
 		
-		if(AudioBegin == verdadero)
+		if(AudioBegin == true)
 		{GetComponent<AudioSource>().Stop();
 			AudioBegin = false;
 		}

@@ -221,12 +221,10 @@ public class Opciones_Juego : MonoBehaviour
 				// differs, as it does after the "Fin" branch moved x to -2.4.
 				if (textoTiempo.transform.localPosition.x != -1.07f)
 				{
-					Vector3 position;
-					Vector3 localPosition = position = textoTiempo.transform.localPosition;
+					Vector3 position = textoTiempo.transform.localPosition;
 					position.x = -1.07f;
 					textoTiempo.transform.localPosition = position;
-					Vector3 position2;
-					Vector3 localPosition2 = position2 = textoTiempo.transform.localPosition;
+					Vector3 position2 = textoTiempo.transform.localPosition;
 					position2.y = -3.27f;
 					textoTiempo.transform.localPosition = position2;
 				}
@@ -237,12 +235,10 @@ public class Opciones_Juego : MonoBehaviour
 			{
 				if (textoTiempo.transform.localPosition.x != -1.07f)
 				{
-					Vector3 position3;
-					Vector3 localPosition3 = position3 = textoTiempo.transform.localPosition;
+					Vector3 position3 = textoTiempo.transform.localPosition;
 					position3.x = -1.07f;
 					textoTiempo.transform.localPosition = position3;
-					Vector3 position4;
-					Vector3 localPosition4 = position4 = textoTiempo.transform.localPosition;
+					Vector3 position4 = textoTiempo.transform.localPosition;
 					position4.y = -3.27f;
 					textoTiempo.transform.localPosition = position4;
 				}
@@ -685,12 +681,10 @@ public class Opciones_Juego : MonoBehaviour
 		}
 		// Moves the label to the results position at -2.4, 2.98 and prefixes the final rounded
 		// time. This repeats in every frame while in "Fin".
-		Vector3 position5;
-		Vector3 localPosition5 = position5 = textoTiempo.transform.localPosition;
+		Vector3 position5 = textoTiempo.transform.localPosition;
 		position5.x = -2.4f;
 		textoTiempo.transform.localPosition = position5;
-		Vector3 position6;
-		Vector3 localPosition6 = position6 = textoTiempo.transform.localPosition;
+		Vector3 position6 = textoTiempo.transform.localPosition;
 		position6.y = 2.98f;
 		textoTiempo.transform.localPosition = position6;
 		textoTiempo.text = "Time: " + tiempoRedondeado;
