@@ -215,7 +215,7 @@ public class Opciones_Juego : MonoBehaviour
 				// Example: tiempo 12.34567 times 1000 is 12345.67, which rounds to 12346 and
 				// divides back to 12.346, the value the label shows.
 				tiempo += 1f * Time.deltaTime;
-				tiempoRedondeado = (float)Mathf.Round(tiempo * 1000f) / 1000f;
+				tiempoRedondeado = Mathf.Round(tiempo * 1000f) / 1000f;
 				textoTiempo.text = string.Empty + tiempoRedondeado;
 				// Puts the label back at its in-play spot. The y value is only rewritten when x
 				// differs, as it does after the "Fin" branch moved x to -2.4.

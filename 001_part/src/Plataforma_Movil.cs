@@ -12,7 +12,7 @@ public class Plataforma_Movil : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!((double)velocidad >= 9.0))
+		if (!(velocidad >= 9f))
 		{
 			velocidad += 1f * Time.deltaTime;
 		}

@@ -68,7 +68,7 @@ public class TurboDOWN : MonoBehaviour
 				sonidoTurbo.GetComponent<AudioSource>().Play();
 			}
 			UnityEngine.Object.Instantiate(target, other.transform.position, transform.rotation);
-			other.GetComponent<Rigidbody>().AddForce(Vector3.forward * (float)fuerza);
+			other.GetComponent<Rigidbody>().AddForce(Vector3.forward * fuerza);
 		}
 	}
 

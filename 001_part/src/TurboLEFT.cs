@@ -60,7 +60,7 @@ public class TurboLEFT : MonoBehaviour
 			UnityEngine.Object.Instantiate(target, other.transform.position, transform.rotation);
 			// Left times negative fuerza points along positive x. Example: with fuerza 20 the
 			// force is (20, 0, 0), so despite the name the push goes toward world right.
-			other.GetComponent<Rigidbody>().AddForce(Vector3.left * (float)(-fuerza));
+			other.GetComponent<Rigidbody>().AddForce(Vector3.left * -fuerza);
 		}
 	}
 

@@ -64,7 +64,7 @@ public class TurboRIGHT : MonoBehaviour
 				sonidoTurbo.GetComponent<AudioSource>().Play();
 			}
 			Instantiate(target, other.transform.position, base.transform.rotation);
-			other.GetComponent<Rigidbody>().AddForce(Vector3.left * (float)fuerza);
+			other.GetComponent<Rigidbody>().AddForce(Vector3.left * fuerza);
 		}
 	}
 

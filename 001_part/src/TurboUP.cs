@@ -63,7 +63,7 @@ public class TurboUP : MonoBehaviour
 				sonidoTurbo.GetComponent<AudioSource>().Play();
 			}
 			Instantiate(target, other.transform.position, base.transform.rotation);
-			other.GetComponent<Rigidbody>().AddForce(Vector3.forward * (float)(-fuerza));
+			other.GetComponent<Rigidbody>().AddForce(Vector3.forward * -fuerza);
 		}
 	}
 
