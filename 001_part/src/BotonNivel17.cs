@@ -59,14 +59,14 @@ public class BotonNivel17 : MonoBehaviour
 				// Any non-zero completion value counts as unlocked.
 				this.hijo.color = Color.white;
 			}
-			IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(this.transform);
-			while (enumerator.MoveNext())
+			IEnumerator hijos = UnityRuntimeServices.GetEnumerator(this.transform);
+			while (hijos.MoveNext())
 			{
-				Transform transform = (Transform)(enumerator.Current);
-				transform.gameObject.layer = LayerMask.NameToLayer("GUI3D");
-				UnityRuntimeServices.Update(enumerator, transform);
-				transform.gameObject.GetComponent<Renderer>().enabled = true;
-				UnityRuntimeServices.Update(enumerator, transform);
+				Transform hijoActual = (Transform)hijos.Current;
+				hijoActual.gameObject.layer = LayerMask.NameToLayer("GUI3D");
+				UnityRuntimeServices.Update(hijos, hijoActual);
+				hijoActual.gameObject.GetComponent<Renderer>().enabled = true;
+				UnityRuntimeServices.Update(hijos, hijoActual);
 			}
 		}
 		else
@@ -74,14 +74,14 @@ public class BotonNivel17 : MonoBehaviour
 			this.GetComponent<Renderer>().enabled = false;
 			// Layer 2 is Unity's built-in Ignore Raycast layer, so taps pass through while hidden.
 			this.gameObject.layer = 2;
-			IEnumerator enumerator2 = UnityRuntimeServices.GetEnumerator(this.transform);
-			while (enumerator2.MoveNext())
+			IEnumerator hijos = UnityRuntimeServices.GetEnumerator(this.transform);
+			while (hijos.MoveNext())
 			{
-				Transform transform2 = (Transform)(enumerator2.Current);
-				transform2.gameObject.layer = LayerMask.NameToLayer("Ignore Raycast");
-				UnityRuntimeServices.Update(enumerator2, transform2);
-				transform2.gameObject.GetComponent<Renderer>().enabled = false;
-				UnityRuntimeServices.Update(enumerator2, transform2);
+				Transform hijoActual = (Transform)hijos.Current;
+				hijoActual.gameObject.layer = LayerMask.NameToLayer("Ignore Raycast");
+				UnityRuntimeServices.Update(hijos, hijoActual);
+				hijoActual.gameObject.GetComponent<Renderer>().enabled = false;
+				UnityRuntimeServices.Update(hijos, hijoActual);
 			}
 		}
 	}
