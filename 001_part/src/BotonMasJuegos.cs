@@ -33,11 +33,10 @@ public class BotonMasJuegos : MonoBehaviour
             GetComponent<Renderer>().enabled = true;
             gameObject.layer = 11;
             
-            // This loop variable hides the hijo field.
-            foreach (Transform hijo in transform)
+            foreach (Transform hijoTransform in transform)
             {
-                hijo.gameObject.layer = LayerMask.NameToLayer("GUI3D");
-                hijo.gameObject.GetComponent<Renderer>().enabled = true;
+                hijoTransform.gameObject.layer = LayerMask.NameToLayer("GUI3D");
+                hijoTransform.gameObject.GetComponent<Renderer>().enabled = true;
             }
             
         }
@@ -45,10 +44,10 @@ public class BotonMasJuegos : MonoBehaviour
             GetComponent<Renderer>().enabled = false;
             gameObject.layer=2;
             
-            foreach (Transform hijo in transform)
+            foreach (Transform hijoTransform in transform)
             {
-                hijo.gameObject.layer = LayerMask.NameToLayer("Ignore Raycast");
-                hijo.gameObject.GetComponent<Renderer>().enabled = false;
+                hijoTransform.gameObject.layer = LayerMask.NameToLayer("Ignore Raycast");
+                hijoTransform.gameObject.GetComponent<Renderer>().enabled = false;
             }
         }
     }

@@ -16,14 +16,14 @@ public class ObliqueNear : MonoBehaviour
 
 	public virtual Matrix4x4 CalculateObliqueMatrix(Matrix4x4 projection, Vector4 clipPlane)
 	{
-		Vector4 vector = projection.inverse * new Vector4(Mathf.Sign(clipPlane.x), Mathf.Sign(clipPlane.y), 1f, 1f);
-		Vector4 vector2 = clipPlane * (2f / Vector4.Dot(clipPlane, vector));
+		Vector4 corner = projection.inverse * new Vector4(Mathf.Sign(clipPlane.x), Mathf.Sign(clipPlane.y), 1f, 1f);
+		Vector4 scaledPlane = clipPlane * (2f / Vector4.Dot(clipPlane, corner));
 		// Indices 2, 6, 10 and 14 are the third row in Unity's column-major indexer; subtracting
 		// the fourth row makes the scaled plane the near plane.
-		projection[2] = vector2.x - projection[3];
-		projection[6] = vector2.y - projection[7];
-		projection[10] = vector2.z - projection[11];
-		projection[14] = vector2.w - projection[15];
+		projection[2] = scaledPlane.x - projection[3];
+		projection[6] = scaledPlane.y - projection[7];
+		projection[10] = scaledPlane.z - projection[11];
+		projection[14] = scaledPlane.w - projection[15];
 		return projection;
 	}
 
@@ -31,14 +31,14 @@ public class ObliqueNear : MonoBehaviour
 	{
 		Matrix4x4 projectionMatrix = GetComponent<Camera>().projectionMatrix;
 		Matrix4x4 worldToCameraMatrix = GetComponent<Camera>().worldToCameraMatrix;
-		Vector3 vector = worldToCameraMatrix.MultiplyPoint(plane.position);
-		Vector3 vector2 = worldToCameraMatrix.MultiplyVector(-Vector3.up);
-		vector2.Normalize();
-		Vector4 vector3 = vector2;
+		Vector3 planePoint = worldToCameraMatrix.MultiplyPoint(plane.position);
+		Vector3 planeNormal = worldToCameraMatrix.MultiplyVector(-Vector3.up);
+		planeNormal.Normalize();
+		Vector4 clipPlane = planeNormal;
 		// Setting w to minus the dot of normal and point puts the camera-space plane through
 		// plane.position.
-		vector3.w = 0f - Vector3.Dot(vector2, vector);
-		GetComponent<Camera>().projectionMatrix = CalculateObliqueMatrix(projectionMatrix, vector3);
+		clipPlane.w = 0f - Vector3.Dot(planeNormal, planePoint);
+		GetComponent<Camera>().projectionMatrix = CalculateObliqueMatrix(projectionMatrix, clipPlane);
 	}
 
 	public virtual void Main()

@@ -22,20 +22,18 @@ public class VentanaCalibracionScript : MonoBehaviour
 		// trampoline trigger sets it, the panel is hidden.
 		if (MenuScript.submenu == 4 && Opciones_Juego.estado_juego == "Inicio" && Opciones_Juego.empezar_tiempo == 0)
 		{
-			foreach (object item in base.transform)
+			foreach (Transform hijoTransform in transform)
 			{
-				Transform transform = (Transform)item;
-				transform.gameObject.layer = LayerMask.NameToLayer("GUI3D");
-				transform.gameObject.GetComponent<Renderer>().enabled = true;
+				hijoTransform.gameObject.layer = LayerMask.NameToLayer("GUI3D");
+				hijoTransform.gameObject.GetComponent<Renderer>().enabled = true;
 			}
 		}
 		else
 		{
-			foreach (object item2 in base.transform)
+			foreach (Transform hijoTransform in transform)
 			{
-				Transform transform2 = (Transform)item2;
-				transform2.gameObject.layer = LayerMask.NameToLayer("Ignore Raycast");
-				transform2.gameObject.GetComponent<Renderer>().enabled = false;
+				hijoTransform.gameObject.layer = LayerMask.NameToLayer("Ignore Raycast");
+				hijoTransform.gameObject.GetComponent<Renderer>().enabled = false;
 			}
 		}
 	}
