@@ -17,7 +17,7 @@ public class BotonPlayGrande : MonoBehaviour
 		
 		//Para que el juego no suspenda la ejecucion mientras no se toque nada:
 			
-			Screen.sleepTimeout = -1;
+			Screen.sleepTimeout = SleepTimeout.NeverSleep;
 			
 			
 	

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class MusicaDeNiveles : MonoBehaviour 
 {
-public static bool AudioBegin = new bool();
+public static bool AudioBegin;
 public GameObject musicPlayer;
 
 public virtual void Awake()
