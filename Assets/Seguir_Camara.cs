@@ -14,17 +14,14 @@ public class Seguir_Camara : MonoBehaviour
 	{
 		// Axes are written one at a time because position returns a copy that must be assigned
 		// back.
-		float x = target.transform.position.x;
 		Vector3 position = transform.position;
-		position.x = x;
+		position.x = target.transform.position.x;
 		transform.position = position;
-		float y = target.transform.position.y + 10;
 		Vector3 position2 = transform.position;
-		position2.y = y;
+		position2.y = target.transform.position.y + 10;
 		transform.position = position2;
-		float z = target.transform.position.z + 5;
 		Vector3 position3 = transform.position;
-		position3.z = z;
+		position3.z = target.transform.position.z + 5;
 		transform.position = position3;
 	}
 

@@ -12,18 +12,15 @@ public class Seguir_Proyector : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float x = target.transform.position.x;
 		Vector3 position = transform.position;
-		position.x = x;
+		position.x = target.transform.position.x;
 		transform.position = position;
-		float y = target.transform.position.y + 3;
 		Vector3 position2 = transform.position;
-		position2.y = y;
+		position2.y = target.transform.position.y + 3;
 		transform.position = position2;
 		// No z offset is added here, so the object stays directly over the target.
-		float z = target.transform.position.z;
 		Vector3 position3 = transform.position;
-		position3.z = z;
+		position3.z = target.transform.position.z;
 		transform.position = position3;
 	}
 
